@@ -1,7 +1,20 @@
+using System;
+using System.Diagnostics;
 using System.Reflection;
 using Xunit;
 
 public class Tests{
+    [Fact]
+    public void ProgramStartsWork(){
+        var p = Process.Start(new ProcessStartInfo("dotnet", "Primes.dll") { RedirectStandardOutput = true, WorkingDirectory = AppContext.BaseDirectory });
+        try {
+            Assert.Equal("Finished assigning jobs", p.StandardOutput.ReadLine());
+            Assert.Equal("Thread processed successfully", p.StandardOutput.ReadLine());
+        } finally {
+            p.Kill();
+        }
+    }
+
     [Fact]
     public void ProcessReturnsTrue(){
         Assert.True(new Job(0, 1000).Process());
