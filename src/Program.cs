@@ -12,8 +12,8 @@ ulong num = 0;
 IEnumerable<Job> Jobs(){
     while(start+num < end){
 
-        yield return new Job(start+num, start+num+seperation);
-        num+=seperation;
+        yield return new Job(start+num, start+num+Math.Min(seperation, end-start-num));
+        num+=Math.Min(seperation, end-start-num);
     }
 }
 System.Console.WriteLine("Finished assigning jobs");
